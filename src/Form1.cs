@@ -387,6 +387,8 @@ namespace CAN_2060C_demo
             VxCAN_MsgData[6] = 0;
             VxCAN_MsgData[7] = 0;
 
+            // Frames left from earlier requests are dropped, so the receive below reads this request's answer.
+            VxCAN_DotNET.VxCAN_DotNET.VxCAN_ClearRxBuffer(VxCAN_port);
             VxCAN_DotNET.VxCAN_DotNET.VxCAN_Send(VxCAN_port, VxCAN_MsgID, VxCAN_MsgType, VxCAN_WaitMe, VxCAN_MsgLen, VxCAN_MsgData);
             // Gives the node time to answer before the single receive below. A reply that comes
             // later is not waited for.
@@ -397,8 +399,8 @@ namespace CAN_2060C_demo
             {
                 VxCAN_DotNET.VxCAN_DotNET.VxCAN_ClearRxBuffer(VxCAN_port);
 
-                // The reply arrives on 0x580 + node ID, and bytes 1-2 echo the index, so only the
-                // 0x6200 answer is taken, with the output byte in byte 4. Otherwise DO_data keeps
+                // The answer to the upload arrives on 0x580 + node ID, and bytes 1-2 echo the index
+                // 0x6200, with the output byte in byte 4. Otherwise DO_data keeps
                 // its previous value and the lamps below are redrawn from it.
                 if (VxCAN_RMsgID == (0x580 + node_id) && VxCAN_RData[1] == 0x00 && VxCAN_RData[2] == 0x62)
                 {
