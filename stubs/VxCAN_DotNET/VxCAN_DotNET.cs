@@ -134,7 +134,7 @@ namespace VxCAN_DotNET
         public static uint VxCAN_Send(byte port, uint id, byte msgType, byte rtr, byte len, byte[] data)
         {
             CANPort canPort = Found(port);
-            if (canPort == null || !canPort.IsOpen || len > 8)
+            if (canPort == null || !canPort.IsOpen)
             {
                 return VxCAN_Failed;
             }
