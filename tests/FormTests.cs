@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using CAN_2060C_demo;
 using Xunit;
 
 namespace CAN_2060C_demo.Tests
@@ -71,7 +70,8 @@ namespace CAN_2060C_demo.Tests
             Click("Btn_SearchModule");
             Click("Btn_GetModuleList");
             Click("Btn_CloseCAN");   // port 0, the form's port until one is opened
-            Find<DataGridView>("dataGridView1").CurrentCell = Find<DataGridView>("dataGridView1")[0, 1];
+            DataGridView ports = Find<DataGridView>("dataGridView1");
+            ports.CurrentCell = ports[0, 1];
             ChooseNode(1);
             StartInputs();
             Pump(1200);
