@@ -154,6 +154,11 @@ namespace CAN_2060C_demo
         {
             uint VxCAN_return = 0;
 
+            // Before 2_Get Module List there is no row, and so no port, to open.
+            if (dataGridView1.CurrentRow == null)
+            {
+                return;
+            }
             // 1000000 bit/s matches the baud rate shown on the form. Every node on the bus must
             // use the same rate.
             VxCAN_return = VxCAN_DotNET.VxCAN_DotNET.VxCAN_OpenCAN((byte)dataGridView1.CurrentRow.Index, 1000000);
@@ -201,6 +206,7 @@ namespace CAN_2060C_demo
 
         private void button1_Click(object sender, EventArgs e)
         {
+            uint VxCAN_return = 0;
             // The list holds 1 to 32, so index 0 maps to node 1. With nothing selected,
             // SelectedIndex is -1 and node_id becomes 0, which in an NMT command addresses every
             // node.
@@ -218,8 +224,11 @@ namespace CAN_2060C_demo
             VxCAN_MsgLen = 2;
             VxCAN_MsgData[0] = 1;
             VxCAN_MsgData[1] = node_id;
-            VxCAN_DotNET.VxCAN_DotNET.VxCAN_Send(VxCAN_port, VxCAN_MsgID, VxCAN_MsgType, VxCAN_WaitMe, VxCAN_MsgLen, VxCAN_MsgData);
-            MessageBox.Show("CAN2060C is in operation mode!");
+            VxCAN_return = VxCAN_DotNET.VxCAN_DotNET.VxCAN_Send(VxCAN_port, VxCAN_MsgID, VxCAN_MsgType, VxCAN_WaitMe, VxCAN_MsgLen, VxCAN_MsgData);
+            if (VxCAN_return == 0)
+            {
+                MessageBox.Show("CAN2060C is in operation mode!");
+            }
         }
 
         private void Btn_SendCANMsg_Click(object sender, EventArgs e)
@@ -272,15 +281,16 @@ namespace CAN_2060C_demo
             SolidBrush brush = new SolidBrush(Color.White);
             if (a == true)
             {
-                brush = new SolidBrush(Color.GreenYellow);
+                brush.Color = Color.GreenYellow;
             }
             else
             {
-                brush = new SolidBrush(Color.Gray);
+                brush.Color = Color.Gray;
             }
             // Draws into the bitmap shown by pictureBox1. Refresh repaints it at once instead of
             // waiting for the next paint.
             g.FillEllipse(brush, x, y, 15, 15);
+            brush.Dispose();
             pictureBox1.Refresh();
         }
 

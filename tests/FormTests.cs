@@ -67,6 +67,7 @@ namespace CAN_2060C_demo.Tests
         [Fact]
         public void OpenCanOpensTheSelectedRowsPort()
         {
+            Assert.Empty(Click("Btn_OpenCAN"));   // no row to open before the list is loaded
             Click("Btn_SearchModule");
             Click("Btn_GetModuleList");
             Click("Btn_CloseCAN");   // port 0, the form's port until one is opened
