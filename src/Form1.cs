@@ -70,8 +70,7 @@ namespace CAN_2060C_demo
             if (VxCAN_return == 0)
             {
                 // All 600 characters are kept, including the trailing NULs after the text.
-                string tmpS = new string(VxCAN_DLL_Ver_Text);
-                MessageBox.Show(tmpS);
+                MessageBox.Show(new string(VxCAN_DLL_Ver_Text));
             }
        }
 
@@ -89,7 +88,7 @@ namespace CAN_2060C_demo
                 while (pBar_SearchModule.Value < pBar_SearchModule.Maximum)
                 {
                     VxCAN_return = VxCAN_DotNET.VxCAN_DotNET.VxCAN_IsSearchCANModuleOK(ref CANPortCount);
-                    pBar_SearchModule.Value = Convert.ToInt32(CANPortCount);
+                    pBar_SearchModule.Value = CANPortCount;
                 }
                 MessageBox.Show("Search Done!");
             }
@@ -211,7 +210,6 @@ namespace CAN_2060C_demo
             // SelectedIndex is -1 and node_id becomes 0, which in an NMT command addresses every
             // node.
             byte node_id = (byte)(comboBox3.SelectedIndex + 1);
-            byte VxCAN_port = this.VxCAN_port;
             byte VxCAN_MsgType = 0;
             byte VxCAN_WaitMe = 0;
             byte VxCAN_MsgLen = 0;
@@ -234,7 +232,6 @@ namespace CAN_2060C_demo
         private void Btn_SendCANMsg_Click(object sender, EventArgs e)
         {
             uint node_id = (uint)(comboBox3.SelectedIndex + 1);
-            byte VxCAN_port = this.VxCAN_port;
             byte VxCAN_MsgType = 0;
             byte VxCAN_WaitMe = 0;
             byte VxCAN_MsgLen = 0;
@@ -298,7 +295,6 @@ namespace CAN_2060C_demo
         {
             uint VxCAN_return = 0;
             uint node_id = (uint)(comboBox3.SelectedIndex + 1);
-            byte VxCAN_port = this.VxCAN_port;
             byte VxCAN_MsgType = 0;
             byte VxCAN_WaitMe = 0;
             byte VxCAN_MsgLen = 0;
@@ -332,9 +328,8 @@ namespace CAN_2060C_demo
                     dataGridView2["DI2", dataGridView2.Rows.Count - 1].Value = data[2].ToString();
                     dataGridView2["DI3", dataGridView2.Rows.Count - 1].Value = data[3].ToString();
 
-                    int j = dataGridView2.Rows.Count - 1;
                     // Making the new row current scrolls the grid to it.
-                    dataGridView2.CurrentCell = dataGridView2[0, j];
+                    dataGridView2.CurrentCell = dataGridView2[0, dataGridView2.Rows.Count - 1];
                 }
             }
         }
@@ -342,7 +337,6 @@ namespace CAN_2060C_demo
         private void Btn_SendStopMsg_Click(object sender, EventArgs e)
         {
             uint node_id = (uint)(comboBox3.SelectedIndex + 1);
-            byte VxCAN_port = this.VxCAN_port;
             byte VxCAN_MsgType = 0;
             byte VxCAN_WaitMe = 0;
             byte VxCAN_MsgLen = 0;
@@ -369,7 +363,6 @@ namespace CAN_2060C_demo
         public void DO_Status()
         {
             uint node_id = (uint)(comboBox3.SelectedIndex + 1);
-            byte VxCAN_port = this.VxCAN_port;
             byte VxCAN_MsgType = 0;
             byte VxCAN_WaitMe = 0;
             byte VxCAN_MsgLen = 0;
@@ -468,7 +461,6 @@ namespace CAN_2060C_demo
         private void btn_DO0_Click(object sender, EventArgs e)
         {
             uint node_id = (uint)(comboBox3.SelectedIndex + 1);
-            byte VxCAN_port = this.VxCAN_port;
             byte VxCAN_MsgType = 0;
             byte VxCAN_WaitMe = 0;
             byte VxCAN_MsgLen = 0;
@@ -490,8 +482,6 @@ namespace CAN_2060C_demo
                 drawLed(23, 10, false);
                 btn_DO0.Text = "on";
             }
-            // Only bits 0-3 are ever set here, so the cast to a byte keeps every output bit.
-            byte tmp = (byte)DO_data;
 
             VxCAN_MsgID = (0x600 + node_id);
             VxCAN_MsgLen = 8;
@@ -502,7 +492,8 @@ namespace CAN_2060C_demo
             VxCAN_MsgData[1] = 0x00;
             VxCAN_MsgData[2] = 0x62;
             VxCAN_MsgData[3] = 0x01;
-            VxCAN_MsgData[4] = tmp;
+            // Only bits 0-3 are ever set here, so the cast to a byte keeps every output bit.
+            VxCAN_MsgData[4] = (byte)DO_data;
             VxCAN_MsgData[5] = 0;
             VxCAN_MsgData[6] = 0;
             VxCAN_MsgData[7] = 0;
@@ -512,7 +503,6 @@ namespace CAN_2060C_demo
         private void btn_DO1_Click(object sender, EventArgs e)
         {
             uint node_id = (uint)(comboBox3.SelectedIndex + 1);
-            byte VxCAN_port = this.VxCAN_port;
             byte VxCAN_MsgType = 0;
             byte VxCAN_WaitMe = 0;
             byte VxCAN_MsgLen = 0;
@@ -531,7 +521,6 @@ namespace CAN_2060C_demo
                 drawLed(103, 10, false);
                 btn_DO1.Text = "on";
             }
-            byte tmp = (byte)DO_data;
 
             VxCAN_MsgID = (0x600 + node_id);
             VxCAN_MsgLen = 8;
@@ -539,7 +528,7 @@ namespace CAN_2060C_demo
             VxCAN_MsgData[1] = 0x00;
             VxCAN_MsgData[2] = 0x62;
             VxCAN_MsgData[3] = 0x01;
-            VxCAN_MsgData[4] = tmp;
+            VxCAN_MsgData[4] = (byte)DO_data;
             VxCAN_MsgData[5] = 0;
             VxCAN_MsgData[6] = 0;
             VxCAN_MsgData[7] = 0;
@@ -549,7 +538,6 @@ namespace CAN_2060C_demo
         private void btn_DO2_Click(object sender, EventArgs e)
         {
             uint node_id = (uint)(comboBox3.SelectedIndex + 1);
-            byte VxCAN_port = this.VxCAN_port;
             byte VxCAN_MsgType = 0;
             byte VxCAN_WaitMe = 0;
             byte VxCAN_MsgLen = 0;
@@ -568,7 +556,6 @@ namespace CAN_2060C_demo
                 drawLed(183, 10, false);
                 btn_DO2.Text = "on";
             }
-            byte tmp = (byte)DO_data;
 
             VxCAN_MsgID = (0x600 + node_id);
             VxCAN_MsgLen = 8;
@@ -576,7 +563,7 @@ namespace CAN_2060C_demo
             VxCAN_MsgData[1] = 0x00;
             VxCAN_MsgData[2] = 0x62;
             VxCAN_MsgData[3] = 0x01;
-            VxCAN_MsgData[4] = tmp;
+            VxCAN_MsgData[4] = (byte)DO_data;
             VxCAN_MsgData[5] = 0;
             VxCAN_MsgData[6] = 0;
             VxCAN_MsgData[7] = 0;
@@ -588,7 +575,6 @@ namespace CAN_2060C_demo
         private void btn_DO3_Click(object sender, EventArgs e)
         {
             uint node_id = (uint)(comboBox3.SelectedIndex + 1);
-            byte VxCAN_port = this.VxCAN_port;
             byte VxCAN_MsgType = 0;
             byte VxCAN_WaitMe = 0;
             byte VxCAN_MsgLen = 0;
@@ -607,7 +593,6 @@ namespace CAN_2060C_demo
                 drawLed(263, 10, false);
                 btn_DO3.Text = "on";
             }
-            byte tmp = (byte)DO_data;
 
             VxCAN_MsgID = (0x600 + node_id);
             VxCAN_MsgLen = 8;
@@ -615,7 +600,7 @@ namespace CAN_2060C_demo
             VxCAN_MsgData[1] = 0x00;
             VxCAN_MsgData[2] = 0x62;
             VxCAN_MsgData[3] = 0x01;
-            VxCAN_MsgData[4] = tmp;
+            VxCAN_MsgData[4] = (byte)DO_data;
             VxCAN_MsgData[5] = 0;
             VxCAN_MsgData[6] = 0;
             VxCAN_MsgData[7] = 0;
