@@ -131,7 +131,6 @@ namespace CAN_2060C_demo
                     dataGridView1.Rows.Add();
                     dataGridView1["VxCANPort", dataGridView1.Rows.Count - 1].Value = j;
                     dataGridView1["VxCAN_NameIDList", dataGridView1.Rows.Count - 1].Value = VxCAN_NameIDList[j];
-                    dataGridView1["VxCAN_NameIDList", dataGridView1.Rows.Count - 1].Value = VxCAN_NameIDList[j];
                     dataGridView1["VxCAN_IDList", dataGridView1.Rows.Count - 1].Value = VxCAN_ProductIDList[j];
                     // 0xFFFFFFFF is shown as -1 instead of 4294967295.
                     if(VxCAN_COMPortBaudRate[j] == 0xffffffff)
