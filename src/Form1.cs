@@ -102,8 +102,8 @@ namespace CAN_2060C_demo
             uint[] VxCAN_NameIDList = new uint[50];
             uint[] VxCAN_ProductIDList = new uint[50];
             uint[] VxCAN_COMPortBaudRate = new uint[50];
-            string[] buf = new string[50];
-            string[] buf1 = new string[50];
+            string[] VxCAN_NameStr = new string[50];
+            string[] VxCAN_VerStr = new string[50];
 
             dataGridView1.Columns.Clear();  //Clear DataGridView Display
             dataGridView1.Rows.Clear();     //Clear DataGridView Display
@@ -118,12 +118,12 @@ namespace CAN_2060C_demo
             for (int i = 0; i < 50; i++)
             {
                 // Each slot starts as 50 NUL characters before the library call.
-                buf[i] = new string('\0', 50);
-                buf1[i] = new string('\0', 50);
+                VxCAN_NameStr[i] = new string('\0', 50);
+                VxCAN_VerStr[i] = new string('\0', 50);
             }
 
 
-            VxCAN_return = VxCAN_DotNET.VxCAN_DotNET.VxCAN_TotalCANPort(ref VxCAN_TotalCANNum, VxCAN_NameIDList, VxCAN_ProductIDList, VxCAN_COMPortBaudRate, buf, buf1, VxCAN_LocalPortIDList);
+            VxCAN_return = VxCAN_DotNET.VxCAN_DotNET.VxCAN_TotalCANPort(ref VxCAN_TotalCANNum, VxCAN_NameIDList, VxCAN_ProductIDList, VxCAN_COMPortBaudRate, VxCAN_NameStr, VxCAN_VerStr, VxCAN_LocalPortIDList);
             if (VxCAN_return == 0)
             {
                 for (int j = 0; j < VxCAN_TotalCANNum; j++)
@@ -140,8 +140,8 @@ namespace CAN_2060C_demo
                     {
                         dataGridView1["VxCAN_COMPortBaudRate", dataGridView1.Rows.Count - 1].Value = VxCAN_COMPortBaudRate[j];
                     }
-                    dataGridView1["VxCAN_NameStr", dataGridView1.Rows.Count - 1].Value = buf[j];
-                    dataGridView1["VxCAN_VerStr", dataGridView1.Rows.Count - 1].Value = buf1[j];
+                    dataGridView1["VxCAN_NameStr", dataGridView1.Rows.Count - 1].Value = VxCAN_NameStr[j];
+                    dataGridView1["VxCAN_VerStr", dataGridView1.Rows.Count - 1].Value = VxCAN_VerStr[j];
                     dataGridView1["VxCAN_LocalPortIDList", dataGridView1.Rows.Count - 1].Value = VxCAN_LocalPortIDList[j];
 
                 }
@@ -272,10 +272,10 @@ namespace CAN_2060C_demo
             timer2.Enabled = true;
         }
 
-        private void drawLed(int x, int y, bool a)
+        private void drawLed(int x, int y, bool lit)
         {
             SolidBrush brush = new SolidBrush(Color.White);
-            if (a == true)
+            if (lit == true)
             {
                 brush.Color = Color.GreenYellow;
             }
